@@ -423,7 +423,7 @@ namespace GetDeclarekey
             // 
             // Dgvspec
             // 
-            this.Dgvspec.DataPropertyName = "declareItem";
+            this.Dgvspec.DataPropertyName = "spec";
             dataGridViewCellStyle12.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
             this.Dgvspec.DefaultCellStyle = dataGridViewCellStyle12;
             this.Dgvspec.HeaderText = "";
@@ -648,6 +648,7 @@ namespace GetDeclarekey
             this.MainList.TabIndex = 1;
             this.MainList.TabStop = false;
             this.MainList.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.MainList_RowEnter);
+            this.MainList.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.MainList_RowLeave);
             // 
             // ciqno
             // 
@@ -674,7 +675,7 @@ namespace GetDeclarekey
             // 
             // strsepc
             // 
-            this.strsepc.DataPropertyName = "declareItem";
+            this.strsepc.DataPropertyName = "spec";
             dataGridViewCellStyle25.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
             this.strsepc.DefaultCellStyle = dataGridViewCellStyle25;
             this.strsepc.FillWeight = 120F;

@@ -270,14 +270,17 @@ namespace GetDeclarekey
             }
         }
         /// <summary>
-        /// RowEnter fires before CurrentRow moves. So APP_Click saves the editor into the row being
-        /// left, before the new row is loaded.
+        /// RowLeave fires before CurrentRow moves. So APP_Click saves the editor into the row being
+        /// left, before RowEnter loads the new row.
         /// </summary>
+        private void MainList_RowLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            APP_Click();
+        }
         private void MainList_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (MainList.Rows.Count > 0)
             {
-                APP_Click();
                 string lstr_addno = "";
                 string lstr_goodno = MainList.Rows[e.RowIndex].Cells["ciqno"].Value == DBNull.Value ? "" : MainList.Rows[e.RowIndex].Cells["ciqno"].Value.ToString();
                 string lstr_goodname = MainList.Rows[e.RowIndex].Cells["pd_name"].Value == DBNull.Value ? "" : MainList.Rows[e.RowIndex].Cells["pd_name"].Value.ToString();

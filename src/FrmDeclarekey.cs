@@ -404,7 +404,7 @@ namespace GetDeclarekey
             // 
             // Dgvspec
             // 
-            Dgvspec.DataPropertyName = "";
+            Dgvspec.DataPropertyName = "spec";
             dataGridViewCellStyle12.SelectionBackColor = System.Drawing.Color.FromArgb(192, 192, 255);
             Dgvspec.DefaultCellStyle = dataGridViewCellStyle12;
             Dgvspec.HeaderText = "";

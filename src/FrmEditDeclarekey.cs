@@ -436,7 +436,7 @@ namespace GetDeclarekey
         /// </summary>
         private void Btn_New_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int num = -1;
             if (KeyList.Rows.Count > 0)
             {
                 num = KeyList.CurrentRow.Index;

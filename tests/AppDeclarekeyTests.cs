@@ -41,5 +41,60 @@ namespace GetDeclarekey.Tests
             FrmAppDeclarekey form = UI.Open(new FrmAppDeclarekey(Goods(goodno), 0, true));
             UI.ShowsHistoryAndReturns(form);
         }
+
+        [Fact]
+        public void EachGoodsLineKeepsItsOwnKeysAndSpecAndTheDetailTableGetsItByDetailno()
+        {
+            string first = UI.NewNo(), second = UI.NewNo();
+            DataTable goods = Goods(first, second);
+            goods.Rows[0]["declareitem"] = "1：品名；2：用途";
+            goods.Rows[0]["spec"] = "a、b";
+            goods.Rows[1]["addno"] = "01";
+            DataTable detail = new DataTable();
+            foreach (string column in new[] { "detailno", "detailcode", "declareitem", "declareItem" })
+            {
+                detail.Columns.Add(column);
+            }
+            detail.Rows.Add("1", second + "01", "1：品牌", "");
+            FrmAppDeclarekey form = UI.Open(new FrmAppDeclarekey(goods, detail, 0, true));
+            DataGridView main = UI.Grid(form, "MainList"), keys = UI.Grid(form, "KeyList");
+
+            Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keytext"));
+            Assert.Equal(new[] { "a", "b", null }, UI.Column(keys, "spec"));
+            keys["spec", 1].Value = "c";
+            main.CurrentCell = main[0, 1];
+            Assert.Equal(second + "01", UI.Find<TextBox>(form, "goodno").Text);
+            Assert.Equal(new[] { "品牌", "自定义（加、减）" }, UI.Column(keys, "keytext"));
+            keys["spec", 0].Value = "x";
+            main.CurrentCell = main[0, 0];
+            Assert.Equal(new[] { "a", "c", "" }, UI.Column(keys, "spec"));
+            Assert.Equal("x、", goods.Rows[1]["spec"]);
+            Assert.Equal("x、", goods.Rows[1]["csspec"]);
+            Assert.Equal("x、", detail.Rows[0]["declareItem"]);
+            keys["spec", 2].Value = "d";
+            UI.Click(form, "Btn_Ok");
+            Assert.Equal("a、c、d", goods.Rows[0]["spec"]);
+            Assert.True(form.IsDisposed);
+
+            form = UI.Open(new FrmAppDeclarekey(goods, 0, false));
+            Assert.True(UI.Grid(form, "KeyList").ReadOnly);
+            Assert.False(UI.Find<Button>(form, "Btn_Ok").Enabled);
+            form.Close();
+        }
+
+        [Fact]
+        public void DoubleClickingAHistoryLineRebuildsTheEditorFromItsKeysAndSpec()
+        {
+            string goodno = UI.NewNo();
+            UI.AddHistory(goodno, "1：品名", "a", "1：品名；2：用途", "b、c");
+            FrmAppDeclarekey form = UI.Open(new FrmAppDeclarekey(Goods(goodno), 0, true));
+            DataGridView keys = UI.Grid(form, "KeyList");
+
+            UI.CopyNewestHistory(form);
+            Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keytext"));
+            Assert.Equal(new[] { "b", "c", null }, UI.Column(keys, "spec"));
+            Assert.Equal("b、c", UI.Find<TextBox>(form, "TxtSpec").Text);
+            form.Close();
+        }
     }
 }

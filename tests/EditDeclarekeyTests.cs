@@ -102,5 +102,19 @@ namespace GetDeclarekey.Tests
             Assert.NotNull(UI.TakeOpenForm(f => f.Text == "保存成功!"));
             form.Close();
         }
+
+        [Fact]
+        public void ANewRowGoesInAtTheTopOfAnEmptiedGrid()
+        {
+            FrmEditDeclarekey form = UI.Open(new FrmEditDeclarekey(Memos(UI.NewNo())));
+            DataGridView keys = UI.Grid(form, "KeyList");
+            UI.Click(form, "Btn_Del");
+            Assert.Equal(0, keys.Rows.Count);
+
+            UI.Click(form, "Btn_New");
+            Assert.Equal(1, keys.Rows.Count);
+            Assert.Equal(0, keys.CurrentRow.Index);
+            form.Close();
+        }
     }
 }

@@ -98,6 +98,21 @@ namespace GetDeclarekey.Tests
             form.Close();
         }
 
+        /// <summary>Loads the history and double-clicks its newest line.</summary>
+        public static void CopyNewestHistory(Form form)
+        {
+            DataGridView history = Grid(form, "HistoryList");
+            Click(form, "Btn_Qty");
+            WaitFor(() => history.Rows.Count == 2);
+            history.CurrentCell = history[0, 0];
+            DoubleClick(history);
+        }
+
+        public static string[] Column(DataGridView grid, string name)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[name].Value as string).ToArray();
+        }
+
         public static string NewNo()
         {
             return "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
