@@ -7,13 +7,16 @@ namespace GetDeclarekey.Tests
 {
     public class EditDeclarekeyTests
     {
-        static void Fill(Form form, string goodno, string goodname)
+        /// <summary>A new memo over the list, its fields filled.</summary>
+        static FrmEditDeclarekey OpenNew(DataTable list, string goodno, string goodname)
         {
+            FrmEditDeclarekey form = UI.Open(new FrmEditDeclarekey(list));
             UI.Find<TextBox>(form, "goodno").Text = goodno;
             UI.Find<TextBox>(form, "goodname").Text = goodname;
             UI.Find<TextBox>(form, "supervise").Text = "A";
             UI.Find<TextBox>(form, "packtype").Text = "纸箱";
             UI.Find<TextBox>(form, "packtype2").Text = "木箱";
+            return form;
         }
 
         static DataTable Memos(string goodno)
@@ -26,9 +29,8 @@ namespace GetDeclarekey.Tests
         {
             string goodno = UI.NewNo();
             DataTable list = Memos(goodno);
-            FrmEditDeclarekey form = UI.Open(new FrmEditDeclarekey(list));
+            FrmEditDeclarekey form = OpenNew(list, goodno, "电脑");
             DataGridView keys = UI.Grid(form, "KeyList");
-            Fill(form, goodno, "电脑");
             UI.Type(keys, 0, 0, "品名");
             UI.Type(keys, 1, 0, "电脑");
             UI.Click(form, "Btn_New");
@@ -54,9 +56,8 @@ namespace GetDeclarekey.Tests
         {
             string goodno = UI.NewNo();
             DataTable list = Memos(goodno);
-            FrmEditDeclarekey form = UI.Open(new FrmEditDeclarekey(list));
+            FrmEditDeclarekey form = OpenNew(list, goodno, "");
             DataGridView keys = UI.Grid(form, "KeyList");
-            Fill(form, goodno, "");
             UI.Type(keys, 0, 0, "品名");
             UI.Type(keys, 1, 0, "a\r\nb");
             UI.Click(form, "Btn_New");
@@ -67,8 +68,7 @@ namespace GetDeclarekey.Tests
 
             string tooLong = goodno + goodno;
             list = Memos(tooLong);
-            form = UI.Open(new FrmEditDeclarekey(list));
-            Fill(form, tooLong, "");
+            form = OpenNew(list, tooLong, "");
             UI.Click(form, "Btn_Ok");
             Assert.NotNull(UI.TakeOpenForm(f => f.Text == "保存失败!"));
             Assert.Equal(0, list.Rows.Count);
