@@ -6,13 +6,19 @@ namespace GetDeclarekey.Tests
 {
     public class AppDeclarekeyTests
     {
+        static DataTable Table(params string[] columns)
+        {
+            DataTable table = new DataTable();
+            foreach (string column in columns)
+            {
+                table.Columns.Add(column);
+            }
+            return table;
+        }
+
         static DataTable Goods(params string[] goodnos)
         {
-            DataTable goods = new DataTable();
-            foreach (string column in new[] { "ciqno", "pdname", "spec", "csspec", "declareitem", "detailno", "addno" })
-            {
-                goods.Columns.Add(column);
-            }
+            DataTable goods = Table("ciqno", "pdname", "spec", "csspec", "declareitem", "detailno", "addno");
             for (int i = 0; i < goodnos.Length; i++)
             {
                 goods.Rows.Add(goodnos[i], "", "", "", "", i.ToString(), "");
@@ -50,11 +56,7 @@ namespace GetDeclarekey.Tests
             goods.Rows[0]["declareitem"] = "1：品名；2：用途";
             goods.Rows[0]["spec"] = "a、b";
             goods.Rows[1]["addno"] = "01";
-            DataTable detail = new DataTable();
-            foreach (string column in new[] { "detailno", "detailcode", "declareitem", "declareItem" })
-            {
-                detail.Columns.Add(column);
-            }
+            DataTable detail = Table("detailno", "detailcode", "declareitem", "declareItem");
             detail.Rows.Add("1", second + "01", "1：品牌", "");
             FrmAppDeclarekey form = UI.Open(new FrmAppDeclarekey(goods, detail, 0, true));
             DataGridView main = UI.Grid(form, "MainList"), keys = UI.Grid(form, "KeyList");
