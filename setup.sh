@@ -9,7 +9,11 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
     DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends \
         mono-devel libmono-system-windows-forms4.0-cil xvfb xauth
 fi
-pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+if ! pg_isready -q; then
+    # A server that was killed leaves its pid and lock files behind; with none answering, they are stale.
+    rm -f /var/lib/postgresql/15/main/postmaster.pid /var/run/postgresql/.s.PGSQL.5432.lock
+    pg_ctlcluster 15 main start
+fi
 db() { runuser -u postgres -- psql -qtAc "$1"; }
 [ "$(db "select 1 from pg_roles where rolname = 'declarekey'")" = 1 ] || db "create role declarekey login password 'declarekey'"
 [ "$(db "select 1 from pg_database where datname = 'declarekey'")" = 1 ] || db "create database declarekey owner declarekey"
