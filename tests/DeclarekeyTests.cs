@@ -6,12 +6,6 @@ namespace GetDeclarekey.Tests
 {
     public class DeclarekeyTests
     {
-        static string Cell(DataGridView grid, string column, int row)
-        {
-            object value = grid[column, row].Value;
-            return value == null ? null : value.ToString();
-        }
-
         [Fact]
         public void EditsOneGoodsElementsAndReturnsTheSpecOnOk()
         {
@@ -21,7 +15,7 @@ namespace GetDeclarekey.Tests
             DataGridView keys = UI.Grid(form, "KeyList");
 
             Assert.Equal("描述", UI.Find<TextBox>(form, "desrible").Text);
-            Assert.Equal(new[] { "品名", "用途", "商品规格" }, new[] { Cell(keys, "keylabel", 0), Cell(keys, "keylabel", 1), Cell(keys, "keylabel", 2) });
+            Assert.Equal(new[] { "品名", "用途", "商品规格" }, UI.Column(keys, "keylabel"));
             keys["keytext", 2].Value = "E14";
             Assert.Equal("电脑;办公;E14", UI.Find<TextBox>(form, "TxtSpec").Text);
             Assert.Equal(Encoding.Default.GetByteCount("电脑办公E14").ToString(), UI.Find<Label>(form, "Llb_Len").Text);
@@ -38,8 +32,8 @@ namespace GetDeclarekey.Tests
             DataGridView keys = UI.Grid(form, "KeyList");
 
             Assert.Equal(3, keys.Rows.Count);
-            Assert.Equal("型号", Cell(keys, "keylabel", 1));
-            Assert.Equal(new[] { "a", "", "b*c*d" }, new[] { Cell(keys, "keytext", 0), Cell(keys, "keytext", 1), Cell(keys, "keytext", 2) });
+            Assert.Equal("型号", keys["keylabel", 1].Value);
+            Assert.Equal(new[] { "a", "", "b*c*d" }, UI.Column(keys, "keytext"));
             form.Close();
         }
 
