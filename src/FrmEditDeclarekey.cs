@@ -348,8 +348,8 @@ namespace GetDeclarekey
             lawpacktype.Text = ((Mytable.Rows[0]["packtype"] == DBNull.Value) ? "" : Mytable.Rows[0]["packtype"].ToString());
             packtype2.Text = ((Mytable.Rows[0]["packtype2"] == DBNull.Value) ? "" : Mytable.Rows[0]["packtype2"].ToString());
             // Column 2 holds all pairs joined as "a:b|c:d|". Each piece is split at its first ':',
-            // so a value may contain ':' but not '|'. A value with '|' would come back as separate
-            // rows.
+            // so a value may contain ':' but not '|'. A value with '|' comes back as separate rows,
+            // the pieces after the '|' with no label.
             string text = (Mytable.Rows[0][2] == DBNull.Value) ? "" : Mytable.Rows[0][2].ToString();
             string[] array = text.Split("|".ToCharArray());
             for (int i = 0; i < array.Length; i++)
@@ -362,7 +362,7 @@ namespace GetDeclarekey
                     // row at the end.
                     string text2 = array[i].Substring(array[i].IndexOf(":") + 1);
                     KeyList.Rows[r].Cells[1].Value = text2;
-                    if (array[i].Length > 0)
+                    if (array[i].IndexOf(":") >= 0)
                     {
                         KeyList.Rows[r].Cells[0].Value = array[i].Substring(0, array[i].IndexOf(":"));
                     }

@@ -101,6 +101,14 @@ namespace GetDeclarekey.Tests
             Assert.Equal("笔记本", list.Rows[0]["goodname"]);
             Assert.NotNull(UI.TakeOpenForm(f => f.Text == "保存成功!"));
             form.Close();
+
+            UI.Sql("update declarememo set declareitem=@p0 where declarememoid=@p1", "品名:a|b|", id);
+            form = UI.Open(new FrmEditDeclarekey(id, list));
+            keys = UI.Grid(form, "KeyList");
+            Assert.Equal(3, keys.Rows.Count);
+            Assert.Null(keys[0, 1].Value);
+            Assert.Equal("b", keys[1, 1].Value);
+            form.Close();
         }
 
         [Fact]
