@@ -248,6 +248,11 @@ namespace GetDeclarekey
                 {
                     KeyList["spec", i].Value = strS[i];
                 }
+                else
+                {
+                    // Values beyond the row count are joined onto the last row with ",", as in AppDelare.
+                    KeyList["spec", KeyList.RowCount - 1].Value += "," + strS[i];
+                }
             }
 
         }

@@ -800,8 +800,8 @@ namespace GetDeclarekey
         }
         public void SetDeclare(string arg_key, string arg_spec)
         {
-            // The rows are cleared and rebuilt with the same layout as the constructors. Here
-            // there is no "*" merging, so surplus spec parts are dropped.
+            // The rows are cleared and rebuilt with the same layout as the constructors. Surplus
+            // spec parts are joined onto the last row with "*", as in the constructor.
             KeyList.Rows.Clear();
             int i = 0;
             TxtSpec.Text = arg_spec;
@@ -826,6 +826,10 @@ namespace GetDeclarekey
                 if (ti <= KeyList.RowCount - 1)
                 {
                     KeyList["keytext", ti].Value = strspc[ti];
+                }
+                else
+                {
+                    KeyList["keytext", KeyList.RowCount - 1].Value += "*" + strspc[ti];
                 }
             }
 

@@ -88,14 +88,18 @@ namespace GetDeclarekey.Tests
         public void DoubleClickingAHistoryLineRebuildsTheEditorFromItsKeysAndSpec()
         {
             string goodno = UI.NewNo();
-            UI.AddHistory(goodno, "1：品名", "a", "1：品名；2：用途", "b、c");
+            UI.AddHistory(goodno, "1：品名", "a、b、c", "1：品名；2：用途", "b、c");
             FrmAppDeclarekey form = UI.Open(new FrmAppDeclarekey(Goods(goodno), 0, true));
-            DataGridView keys = UI.Grid(form, "KeyList");
+            DataGridView keys = UI.Grid(form, "KeyList"), history = UI.Grid(form, "HistoryList");
 
             UI.CopyNewestHistory(form);
             Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keytext"));
             Assert.Equal(new[] { "b", "c", null }, UI.Column(keys, "spec"));
             Assert.Equal("b、c", UI.Find<TextBox>(form, "TxtSpec").Text);
+
+            history.CurrentCell = history[0, 1];
+            UI.DoubleClick(history);
+            Assert.Equal(new[] { "a", "b,c" }, UI.Column(keys, "spec"));
             form.Close();
         }
     }

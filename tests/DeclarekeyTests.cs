@@ -68,15 +68,19 @@ namespace GetDeclarekey.Tests
         public void DoubleClickingAHistoryLineRebuildsTheEditorFromItsKeysAndSpec()
         {
             string goodno = UI.NewNo();
-            UI.AddHistory(goodno, "1|品名", "a", "1|品名 2|用途", "b;c");
+            UI.AddHistory(goodno, "1|品名", "a;b;c", "1|品名 2|用途", "b;c");
             FrmDeclarekey form = UI.Open(new FrmDeclarekey(goodno, "", "", "9|型号"));
-            DataGridView keys = UI.Grid(form, "KeyList");
+            DataGridView keys = UI.Grid(form, "KeyList"), history = UI.Grid(form, "HistoryList");
 
             UI.CopyNewestHistory(form);
             Assert.Equal(new[] { "品名", "用途", "商品规格" }, UI.Column(keys, "keylabel"));
             Assert.Equal(new[] { "b", "c", null }, UI.Column(keys, "keytext"));
             Assert.Equal("b;c", UI.Find<TextBox>(form, "TxtSpec").Text);
             Assert.Equal("2", UI.Find<Label>(form, "Llb_Len").Text);
+
+            history.CurrentCell = history[0, 1];
+            UI.DoubleClick(history);
+            Assert.Equal(new[] { "a", "b*c" }, UI.Column(keys, "keytext"));
             form.Close();
         }
     }
