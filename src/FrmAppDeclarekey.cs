@@ -127,7 +127,7 @@ namespace GetDeclarekey
             for (int i = 0; i < KeyList.Rows.Count; i++)
             {
                 string ls_value = KeyList["spec", i].Value == null ? "" : KeyList["spec", i].Value.ToString();
-                if (ls_spec=="")
+                if (i == 0)
                 { 
                     ls_spec = ls_value;
                 }
@@ -136,7 +136,7 @@ namespace GetDeclarekey
                     ls_spec = ls_spec + "、" + ls_value;
                 }
             }
-            TxtSpec.Text = ls_spec; 
+            TxtSpec.Text = ls_spec.Trim('、') == "" ? "" : ls_spec; 
             
             // The separators are left out of the count. For example, "ab、c" counts as 3 bytes.
             byte[] Array = System.Text.Encoding.Default.GetBytes(ls_spec.Replace("、",""));
@@ -342,7 +342,7 @@ namespace GetDeclarekey
                     // A "-" followed by a non-digit is removed together with that character. For
                     // example, "a-b" becomes "a", but "-5" stays.
                     lstr = Regex.Replace(lstr, @"([-])[^0-9]", "");
-                    if (lstr1 == "")
+                    if (i == 0)
                     {
                         lstr1 = lstr;
                     }
@@ -351,7 +351,9 @@ namespace GetDeclarekey
                         lstr1 = lstr1 + "、" + lstr;
                     }
                 }
-                Spec = lstr1;
+                // Empty values keep their places, so each value reloads into its own row. When
+                // every value is empty the spec stays "".
+                Spec = lstr1.Trim('、') == "" ? "" : lstr1;
                 if (MainList.Rows.Count>0)
                 {
                     MainList.Rows[MainList.CurrentRow.Index].Cells["strsepc"].Value = Spec;

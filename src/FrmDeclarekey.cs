@@ -677,7 +677,7 @@ namespace GetDeclarekey
             for (int i = 0; i < KeyList.Rows.Count; i++)
             {
                 string tempstr = KeyList["keytext", i].Value == null ? "" : KeyList["keytext", i].Value.ToString();
-                if (str_spec == "")
+                if (i == 0)
                 {
                     str_spec = tempstr;
                 }
@@ -687,7 +687,7 @@ namespace GetDeclarekey
                 }
             }
 
-            TxtSpec.Text = str_spec;
+            TxtSpec.Text = str_spec.Trim(';') == "" ? "" : str_spec;
             // The ";" separators are removed before counting, so the length counts only the
             // entered text in the system default code page. For example, "ab;cd" shows 4.
             byte[] bytes = System.Text.Encoding.Default.GetBytes(str_spec.Replace(";", ""));
@@ -701,10 +701,9 @@ namespace GetDeclarekey
                 // This requires every row to have an ifneed value; all the row builders set it.
                 string ifneed = KeyList["ifneed", i].Value.ToString();
                 string keytext = KeyList["keytext", i].Value == null ? "" : KeyList["keytext", i].Value.ToString();
-                // This regex removes leading double quotes. The greedy (.*) keeps trailing quotes,
-                // so "\"x\"" becomes "x\"".
-                keytext = System.Text.RegularExpressions.Regex.Replace(keytext, "(^[\"]*(.*)[\"]*$)", "$2");
-                if (spec == "")
+                // This regex removes leading and trailing double quotes, so "\"x\"" becomes "x".
+                keytext = System.Text.RegularExpressions.Regex.Replace(keytext, "(^[\"]*(.*?)[\"]*$)", "$2");
+                if (i == 0)
                 {
                     spec = keytext;
                 }
@@ -714,8 +713,9 @@ namespace GetDeclarekey
                 }
             }
             // Callers read Spec after DialogResult is OK. Spec stays "" when the dialog is closed
-            // with Btn_Close.
-            Spec = spec;
+            // with Btn_Close. Empty values keep their places, and when every value is empty the
+            // spec is "".
+            Spec = spec.Trim(';') == "" ? "" : spec;
             DialogResult = DialogResult.OK;
             Close();
 

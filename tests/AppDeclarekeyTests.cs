@@ -78,6 +78,12 @@ namespace GetDeclarekey.Tests
             Assert.Equal("a、c、d", goods.Rows[0]["spec"]);
             Assert.True(form.IsDisposed);
 
+            goods.Rows[0]["spec"] = "、b";
+            form = UI.Open(new FrmAppDeclarekey(goods, 0, true));
+            Assert.Equal("、b、", UI.Find<TextBox>(form, "TxtSpec").Text);
+            UI.Click(form, "Btn_Ok");
+            Assert.Equal("、b、", goods.Rows[0]["spec"]);
+
             form = UI.Open(new FrmAppDeclarekey(goods, 0, false));
             Assert.True(UI.Grid(form, "KeyList").ReadOnly);
             Assert.False(UI.Find<Button>(form, "Btn_Ok").Enabled);

@@ -38,7 +38,7 @@ namespace GetDeclarekey.Tests
         }
 
         [Fact]
-        public void OkStripsLeadingQuotesAndCloseLeavesTheSpecEmpty()
+        public void OkStripsQuotesKeepsEmptyPlacesAndCloseLeavesTheSpecEmpty()
         {
             FrmDeclarekey form = UI.Open(new FrmDeclarekey(UI.NewNo(), "", "", "1|品名"));
             DataGridView keys = UI.Grid(form, "KeyList");
@@ -52,7 +52,12 @@ namespace GetDeclarekey.Tests
             keys["keytext", 0].Value = "\"\"x\"";
             keys["keytext", 1].Value = "y";
             UI.Click(form, "Btn_Ok");
-            Assert.Equal("x\";y", form.Spec);
+            Assert.Equal("x;y", form.Spec);
+
+            form = UI.Open(new FrmDeclarekey(UI.NewNo(), "", "", "1|品名", ";y"));
+            Assert.Equal(";y", UI.Find<TextBox>(form, "TxtSpec").Text);
+            UI.Click(form, "Btn_Ok");
+            Assert.Equal(";y", form.Spec);
         }
 
         [Fact]
