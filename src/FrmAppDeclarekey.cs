@@ -200,16 +200,16 @@ namespace GetDeclarekey
                 FrmMessage = new FrmMessage();
                 FrmMessage.Show();
                 FrmMessage.Owner = this;
-                this.MyWork.RunWorkerAsync();
+                this.MyWork.RunWorkerAsync(goodno.Text);
                 this.MyWork.WorkerReportsProgress = true;
             }
         }
         //执行数据查询
         private void MyWork_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on the worker thread. Mytable is only bound to the grid in
-            // RunWorkerCompleted, which runs on the UI thread.
-            Mytable = Logic.GetHistoryData(goodno.Text);  
+            // This runs on the worker thread, with the good number read on the UI thread. Mytable
+            // is only bound to the grid in RunWorkerCompleted, which runs on the UI thread.
+            Mytable = Logic.GetHistoryData((string)e.Argument);  
         }
         private void MyWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {

@@ -777,16 +777,16 @@ namespace GetDeclarekey
                 FrmMessage = new FrmMessage();
                 FrmMessage.Show();
                 FrmMessage.Owner = this;
-                MyWork.RunWorkerAsync();
+                MyWork.RunWorkerAsync(goodno.Text);
                 MyWork.WorkerReportsProgress = true;
             }
         }
 
         void MyWork_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-              // This runs on a worker thread and only stores the table. Binding happens in
-              // RunWorkerCompleted on the UI thread.
-              Mytable = Logic.GetHistoryData(goodno.Text);
+              // This runs on a worker thread and only stores the table. The good number was read
+              // on the UI thread and handed in; binding happens in RunWorkerCompleted on the UI thread.
+              Mytable = Logic.GetHistoryData((string)e.Argument);
         }
         void MyWork_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
