@@ -213,11 +213,16 @@ namespace GetDeclarekey
         }
         private void MyWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            HistoryList.DataSource = Mytable; 
+            // If the query threw, no history is shown and the error is.
+            HistoryList.DataSource = e.Error == null ? Mytable : null; 
             if (FrmMessage != null)
             {
                 FrmMessage.Close();
             } 
+            if (e.Error != null)
+            {
+                BaseOp.Msg(e.Error.Message);
+            }
         }
         //将历史记录填入当前SPEC里去
         public void SetDeclare(string arg_key, string arg_spec)
@@ -266,9 +271,8 @@ namespace GetDeclarekey
                     string lstr_spec = HistoryList["Dgvspec", HistoryList.CurrentRow.Index].Value.ToString();
                     SetDeclare(lstr_key,lstr_spec);
                     TxtSpec.Text = lstr_spec;
-                    // Here "、" becomes ",", so each separator counts toward the length. SetSpec
-                    // removes them instead.
-                    byte[] Array = System.Text.Encoding.Default.GetBytes(lstr_spec.Replace("、", ","));
+                    // The separators are left out of the count, as in SetSpec.
+                    byte[] Array = System.Text.Encoding.Default.GetBytes(lstr_spec.Replace("、", ""));
                     Llb_Len.Text = Array.Length.ToString();
                 }
                 catch (Exception) { }

@@ -790,12 +790,16 @@ namespace GetDeclarekey
         }
         void MyWork_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // If the query threw, Mytable keeps its earlier value, and the wait window is still
-            // closed below.
-            HistoryList.DataSource = Mytable;
+            // If the query threw, no history is shown, the wait window is still closed and the
+            // error is shown.
+            HistoryList.DataSource = e.Error == null ? Mytable : null;
             if (FrmMessage != null)
             {
                 FrmMessage.Close();
+            }
+            if (e.Error != null)
+            {
+                BaseOp.Msg(e.Error.Message);
             }
         }
         public void SetDeclare(string arg_key, string arg_spec)
