@@ -339,7 +339,7 @@ namespace GetDeclarekey
             Logic = new GetTongGuanData();
             Mytable = new DataTable();
             InitializeComponent();
-            int r = 0;
+            int row = 0;
             Mytable = Logic.RetrieveRow(arg_Declarememoid);
             // DBNull fields are shown as empty text.
             goodno.Text = ((Mytable.Rows[0][1] == DBNull.Value) ? "" : Mytable.Rows[0][1].ToString());
@@ -350,21 +350,21 @@ namespace GetDeclarekey
             // Column 2 holds all pairs joined as "a:b|c:d|". Each piece is split at its first ':',
             // so a value may contain ':' but not '|'. A value with '|' comes back as separate rows,
             // the pieces after the '|' with no label.
-            string text = (Mytable.Rows[0][2] == DBNull.Value) ? "" : Mytable.Rows[0][2].ToString();
-            string[] array = text.Split("|".ToCharArray());
-            for (int i = 0; i < array.Length; i++)
+            string declareitem = (Mytable.Rows[0][2] == DBNull.Value) ? "" : Mytable.Rows[0][2].ToString();
+            string[] pairs = declareitem.Split("|".ToCharArray());
+            for (int i = 0; i < pairs.Length; i++)
             {
                 if (i >= 0)
                 {
-                    r = KeyList.Rows.Add();
+                    row = KeyList.Rows.Add();
                     // The text after the first ':' goes to cell 1 and the text before it to cell
                     // 0. An empty column 2 still yields one blank row. A trailing '|' adds a blank
                     // row at the end.
-                    string text2 = array[i].Substring(array[i].IndexOf(":") + 1);
-                    KeyList.Rows[r].Cells[1].Value = text2;
-                    if (array[i].IndexOf(":") >= 0)
+                    string keylabel = pairs[i].Substring(pairs[i].IndexOf(":") + 1);
+                    KeyList.Rows[row].Cells[1].Value = keylabel;
+                    if (pairs[i].IndexOf(":") >= 0)
                     {
-                        KeyList.Rows[r].Cells[0].Value = array[i].Substring(0, array[i].IndexOf(":"));
+                        KeyList.Rows[row].Cells[0].Value = pairs[i].Substring(0, pairs[i].IndexOf(":"));
                     }
                 }
             }
@@ -378,19 +378,19 @@ namespace GetDeclarekey
 
         private void Btn_Ok_Click(object sender, EventArgs e)
         {
-            string state = "";
-            for (int num = 0; num < KeyList.Rows.Count; num++)
+            string declareitem = "";
+            for (int i = 0; i < KeyList.Rows.Count; i++)
             {
-                string text = (KeyList.Rows[num].Cells[0].Value == null) ? "" : KeyList.Rows[num].Cells[0].Value.ToString();
-                string text2 = (KeyList.Rows[num].Cells[1].Value == null) ? "" : KeyList.Rows[num].Cells[1].Value.ToString();
+                string ifneed = (KeyList.Rows[i].Cells[0].Value == null) ? "" : KeyList.Rows[i].Cells[0].Value.ToString();
+                string keylabel = (KeyList.Rows[i].Cells[1].Value == null) ? "" : KeyList.Rows[i].Cells[1].Value.ToString();
                 // Line breaks become spaces so each pair stays on one line in the joined field.
-                text2 = Regex.Replace(text2, "[\r\n]", " ");
+                keylabel = Regex.Replace(keylabel, "[\r\n]", " ");
                 // Rows whose cell 1 is blank are dropped even if cell 0 is filled.
-                if (text2.Trim() != "")
+                if (keylabel.Trim() != "")
                 {
                     // Example: rows ("A","x") and ("B","y") give "A:x|B:y|", always with a
                     // trailing '|'.
-                    state = state + text + ":" + text2 + "|";
+                    declareitem = declareitem + ifneed + ":" + keylabel + "|";
                 }
             }
 
@@ -401,10 +401,10 @@ namespace GetDeclarekey
             Mytable.Rows[0]["supervise"] = supervise.Text;
             Mytable.Rows[0]["packtype"] = lawpacktype.Text;
             Mytable.Rows[0]["packtype2"] = packtype2.Text;
-            Mytable.Rows[0][2] = state;
-            int num2 = BaseOp.PublicSaveData(Mytable, "03040204", "declarememoid");
+            Mytable.Rows[0][2] = declareitem;
+            int saved = BaseOp.PublicSaveData(Mytable, "03040204", "declarememoid");
             // On failure the calling list is left untouched.
-            if (num2 == -1)
+            if (saved == -1)
             {
                 BaseOp.Msg("保存失败!");
                 return;
@@ -436,13 +436,13 @@ namespace GetDeclarekey
         /// </summary>
         private void Btn_New_Click(object sender, EventArgs e)
         {
-            int num = -1;
+            int row = -1;
             if (KeyList.Rows.Count > 0)
             {
-                num = KeyList.CurrentRow.Index;
+                row = KeyList.CurrentRow.Index;
             }
-            KeyList.Rows.Insert(num + 1);
-            KeyList.CurrentCell = KeyList[0, num + 1];
+            KeyList.Rows.Insert(row + 1);
+            KeyList.CurrentCell = KeyList[0, row + 1];
             KeyList.Focus();
         }
 
