@@ -342,29 +342,29 @@ namespace GetDeclarekey
             int row = 0;
             Mytable = Logic.RetrieveRow(arg_Declarememoid);
             // DBNull fields are shown as empty text.
-            goodno.Text = ((Mytable.Rows[0][1] == DBNull.Value) ? "" : Mytable.Rows[0][1].ToString());
-            goodname.Text = ((Mytable.Rows[0][3] == DBNull.Value) ? "" : Mytable.Rows[0][3].ToString());
+            goodno.Text = ((Mytable.Rows[0]["goodno"] == DBNull.Value) ? "" : Mytable.Rows[0]["goodno"].ToString());
+            goodname.Text = ((Mytable.Rows[0]["goodname"] == DBNull.Value) ? "" : Mytable.Rows[0]["goodname"].ToString());
             supervise.Text = ((Mytable.Rows[0]["supervise"] == DBNull.Value) ? "" : Mytable.Rows[0]["supervise"].ToString());
             lawpacktype.Text = ((Mytable.Rows[0]["packtype"] == DBNull.Value) ? "" : Mytable.Rows[0]["packtype"].ToString());
             packtype2.Text = ((Mytable.Rows[0]["packtype2"] == DBNull.Value) ? "" : Mytable.Rows[0]["packtype2"].ToString());
-            // Column 2 holds all pairs joined as "a:b|c:d|". Each piece is split at its first ':',
-            // so a value may contain ':' but not '|'. A value with '|' comes back as separate rows,
-            // the pieces after the '|' with no label.
-            string declareitem = (Mytable.Rows[0][2] == DBNull.Value) ? "" : Mytable.Rows[0][2].ToString();
+            // declareitem holds all pairs joined as "a:b|c:d|". Each piece is split at its first
+            // ':', so a value may contain ':' but not '|'. A value with '|' comes back as separate
+            // rows, the pieces after the '|' with an empty ifneed.
+            string declareitem = (Mytable.Rows[0]["declareitem"] == DBNull.Value) ? "" : Mytable.Rows[0]["declareitem"].ToString();
             string[] pairs = declareitem.Split("|".ToCharArray());
             for (int i = 0; i < pairs.Length; i++)
             {
                 if (i >= 0)
                 {
                     row = KeyList.Rows.Add();
-                    // The text after the first ':' goes to cell 1 and the text before it to cell
-                    // 0. An empty column 2 still yields one blank row. A trailing '|' adds a blank
-                    // row at the end.
+                    // The text after the first ':' goes to keylabel and the text before it to
+                    // ifneed. An empty declareitem still yields one blank row. A trailing '|' adds
+                    // a blank row at the end.
                     string keylabel = pairs[i].Substring(pairs[i].IndexOf(":") + 1);
-                    KeyList.Rows[row].Cells[1].Value = keylabel;
+                    KeyList.Rows[row].Cells["keylabel"].Value = keylabel;
                     if (pairs[i].IndexOf(":") >= 0)
                     {
-                        KeyList.Rows[row].Cells[0].Value = pairs[i].Substring(0, pairs[i].IndexOf(":"));
+                        KeyList.Rows[row].Cells["ifneed"].Value = pairs[i].Substring(0, pairs[i].IndexOf(":"));
                     }
                 }
             }
@@ -381,11 +381,11 @@ namespace GetDeclarekey
             string declareitem = "";
             for (int i = 0; i < KeyList.Rows.Count; i++)
             {
-                string ifneed = (KeyList.Rows[i].Cells[0].Value == null) ? "" : KeyList.Rows[i].Cells[0].Value.ToString();
-                string keylabel = (KeyList.Rows[i].Cells[1].Value == null) ? "" : KeyList.Rows[i].Cells[1].Value.ToString();
+                string ifneed = (KeyList.Rows[i].Cells["ifneed"].Value == null) ? "" : KeyList.Rows[i].Cells["ifneed"].Value.ToString();
+                string keylabel = (KeyList.Rows[i].Cells["keylabel"].Value == null) ? "" : KeyList.Rows[i].Cells["keylabel"].Value.ToString();
                 // Line breaks become spaces so each pair stays on one line in the joined field.
                 keylabel = Regex.Replace(keylabel, "[\r\n]", " ");
-                // Rows whose cell 1 is blank are dropped even if cell 0 is filled.
+                // Rows whose keylabel is blank are dropped even if ifneed is filled.
                 if (keylabel.Trim() != "")
                 {
                     // Example: rows ("A","x") and ("B","y") give "A:x|B:y|", always with a
@@ -394,14 +394,12 @@ namespace GetDeclarekey
                 }
             }
 
-            // Columns 1, 2 and 3 are addressed by position, so the table's column order must stay
-            // fixed.
-            Mytable.Rows[0][1] = goodno.Text;
-            Mytable.Rows[0][3] = goodname.Text;
+            Mytable.Rows[0]["goodno"] = goodno.Text;
+            Mytable.Rows[0]["goodname"] = goodname.Text;
             Mytable.Rows[0]["supervise"] = supervise.Text;
             Mytable.Rows[0]["packtype"] = lawpacktype.Text;
             Mytable.Rows[0]["packtype2"] = packtype2.Text;
-            Mytable.Rows[0][2] = declareitem;
+            Mytable.Rows[0]["declareitem"] = declareitem;
             int saved = BaseOp.PublicSaveData(Mytable, "03040204", "declarememoid");
             // On failure the calling list is left untouched.
             if (saved == -1)
