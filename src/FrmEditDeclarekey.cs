@@ -327,7 +327,6 @@ namespace GetDeclarekey
         public FrmEditDeclarekey(DataTable arg_table)
         {
             Logic = new GetTongGuanData();
-            Mytable = new DataTable();
             InitializeComponent();
             Mytable = Logic.InsertRow();
             TableList = arg_table;
@@ -337,7 +336,6 @@ namespace GetDeclarekey
         public FrmEditDeclarekey(string arg_Declarememoid, DataTable arg_table)
         {
             Logic = new GetTongGuanData();
-            Mytable = new DataTable();
             InitializeComponent();
             int row = 0;
             Mytable = Logic.RetrieveRow(arg_Declarememoid);
