@@ -139,8 +139,8 @@ namespace GetDeclarekey
             TxtSpec.Text = ls_spec.Trim('、') == "" ? "" : ls_spec; 
             
             // The separators are left out of the count. For example, "ab、c" counts as 3 bytes.
-            byte[] Array = System.Text.Encoding.Default.GetBytes(ls_spec.Replace("、",""));
-            Llb_Len.Text = Array.Length.ToString();
+            byte[] bytes = System.Text.Encoding.Default.GetBytes(ls_spec.Replace("、",""));
+            Llb_Len.Text = bytes.Length.ToString();
         }
         //申报退出
         private void Btn_Ok_Click(object sender, EventArgs e)
@@ -272,8 +272,8 @@ namespace GetDeclarekey
                     SetDeclare(lstr_key,lstr_spec);
                     TxtSpec.Text = lstr_spec;
                     // The separators are left out of the count, as in SetSpec.
-                    byte[] Array = System.Text.Encoding.Default.GetBytes(lstr_spec.Replace("、", ""));
-                    Llb_Len.Text = Array.Length.ToString();
+                    byte[] bytes = System.Text.Encoding.Default.GetBytes(lstr_spec.Replace("、", ""));
+                    Llb_Len.Text = bytes.Length.ToString();
                 }
                 catch (Exception) { }
             }
@@ -338,26 +338,26 @@ namespace GetDeclarekey
         {
             if (MainList.CurrentRow != null)
             {
-                string lstr1 = "";
+                string ls_spec = "";
                 for (int i = 0; i < KeyList.Rows.Count; i++)
                 {
                     string ls_validFlag = KeyList["ifneed", i].Value.ToString();
-                    string lstr = KeyList["spec", i].Value == null ? "" : KeyList["spec", i].Value.ToString();
+                    string ls_value = KeyList["spec", i].Value == null ? "" : KeyList["spec", i].Value.ToString();
                     // A "-" followed by a non-digit is removed together with that character. For
                     // example, "a-b" becomes "a", but "-5" stays.
-                    lstr = Regex.Replace(lstr, @"([-])[^0-9]", "");
+                    ls_value = Regex.Replace(ls_value, @"([-])[^0-9]", "");
                     if (i == 0)
                     {
-                        lstr1 = lstr;
+                        ls_spec = ls_value;
                     }
                     else
                     {
-                        lstr1 = lstr1 + "、" + lstr;
+                        ls_spec = ls_spec + "、" + ls_value;
                     }
                 }
                 // Empty values keep their places, so each value reloads into its own row. When
                 // every value is empty the spec stays "".
-                Spec = lstr1.Trim('、') == "" ? "" : lstr1;
+                Spec = ls_spec.Trim('、') == "" ? "" : ls_spec;
                 if (MainList.Rows.Count>0)
                 {
                     MainList.Rows[MainList.CurrentRow.Index].Cells["strsepc"].Value = Spec;

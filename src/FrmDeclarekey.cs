@@ -848,9 +848,9 @@ namespace GetDeclarekey
                     // Both values are read from the hidden DECLAREITEM column and from Dgvspec of
                     // the current row. Any failure, such as a null cell or no current row, is
                     // ignored by the empty catch.
-                    string ttt = HistoryList["DECLAREITEM", HistoryList.CurrentRow.Index].Value.ToString();
+                    string str_key = HistoryList["DECLAREITEM", HistoryList.CurrentRow.Index].Value.ToString();
                     string str_spec = HistoryList["Dgvspec", HistoryList.CurrentRow.Index].Value.ToString();
-                    SetDeclare(ttt, str_spec);
+                    SetDeclare(str_key, str_spec);
                     // This sets the text and length again after the rows are rebuilt, because
                     // SetDeclare does not update Llb_Len.
                     TxtSpec.Text = str_spec;
