@@ -101,7 +101,7 @@ namespace GetDeclarekey
                 string lstr = KeyList["spec", KeyList.RowCount-1].Value==DBNull.Value?"":KeyList["spec", KeyList.RowCount-1].Value.ToString();
                 for (int i = KeyList.RowCount; i < strS.Length; i++)
                 {
-                    lstr = lstr + "," + strS[i].ToString(); 
+                    lstr = lstr + "," + strS[i]; 
                 }
                 KeyList["spec", KeyList.RowCount - 1].Value = lstr; 
             }

@@ -656,7 +656,7 @@ namespace GetDeclarekey
                 string keyvaluechg = KeyList["keytext", KeyList.RowCount - 1].Value == DBNull.Value ? "" : KeyList["keytext", KeyList.RowCount - 1].Value.ToString();
                 for (int ti = KeyList.RowCount; ti < strspc.Length; ti++)
                 {
-                    keyvaluechg += "*" + strspc[ti].ToString();
+                    keyvaluechg += "*" + strspc[ti];
                 }
                 KeyList["keytext", KeyList.RowCount - 1].Value = keyvaluechg;
             }
