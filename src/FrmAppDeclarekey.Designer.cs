@@ -226,7 +226,7 @@ namespace GetDeclarekey
             this.keylabel.DefaultCellStyle = dataGridViewCellStyle4;
             this.keylabel.FillWeight = 80F;
             this.keylabel.HeaderText = "";
-            this.keylabel.Name = "keytext";
+            this.keylabel.Name = "keylabel";
             this.keylabel.ReadOnly = true;
             this.keylabel.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.keylabel.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -237,7 +237,7 @@ namespace GetDeclarekey
             dataGridViewCellStyle5.SelectionForeColor = System.Drawing.Color.Black;
             this.keytext.DefaultCellStyle = dataGridViewCellStyle5;
             this.keytext.HeaderText = "";
-            this.keytext.Name = "spec";
+            this.keytext.Name = "keytext";
             this.keytext.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // ifneed

@@ -73,17 +73,14 @@ namespace GetDeclarekey
                     // If an item has no "：", IndexOf returns -1 and +1 gives 0, so the whole item
                     // is kept as the label.
                     string newkey= str[i].Substring( str[i].IndexOf("：") +1);
-                    // The column named "keytext" is the read-only label column (keylabel). The
-                    // column named "spec" is the editable keytext column. The names are swapped in
-                    // the designer.
-                    KeyList["keytext", lint_row].Value = newkey;
+                    KeyList["keylabel", lint_row].Value = newkey;
                     KeyList["ifneed", lint_row].Value = "√";
                 }
             }
             // The custom row is always added, so the grid has at least one row even when arg_key
             // is empty.
             lint_row = KeyList.Rows.Add();
-            KeyList["keytext", lint_row].Value = "自定义（加、减）";
+            KeyList["keylabel", lint_row].Value = "自定义（加、减）";
             KeyList["ifneed", lint_row].Value = "是"; 
             KeyList[0, lint_row].Style.BackColor = Color.White;
 
@@ -91,19 +88,19 @@ namespace GetDeclarekey
             {
                 if (i <= KeyList.RowCount - 1)
                 {
-                   KeyList["spec", i].Value = strS[i];
+                   KeyList["keytext", i].Value = strS[i];
                 }
             }
             // Spec values beyond the row count are joined onto the last row with ",". For example,
             // 3 rows and "a、b、c、d、e" put "c,d,e" in row 3.
             if (strS.Length > KeyList.RowCount&&KeyList.RowCount>0)
             {
-                string lstr = KeyList["spec", KeyList.RowCount-1].Value==DBNull.Value?"":KeyList["spec", KeyList.RowCount-1].Value.ToString();
+                string lstr = KeyList["keytext", KeyList.RowCount-1].Value==DBNull.Value?"":KeyList["keytext", KeyList.RowCount-1].Value.ToString();
                 for (int i = KeyList.RowCount; i < strS.Length; i++)
                 {
                     lstr = lstr + "," + strS[i]; 
                 }
-                KeyList["spec", KeyList.RowCount - 1].Value = lstr; 
+                KeyList["keytext", KeyList.RowCount - 1].Value = lstr; 
             }
             describle.Text = Logic.GetPdDesrible(arg_goodno); 
             KeyList.CurrentCell = KeyList[0, 0];
@@ -126,7 +123,7 @@ namespace GetDeclarekey
             string ls_spec = ""; 
             for (int i = 0; i < KeyList.Rows.Count; i++)
             {
-                string ls_value = KeyList["spec", i].Value == null ? "" : KeyList["spec", i].Value.ToString();
+                string ls_value = KeyList["keytext", i].Value == null ? "" : KeyList["keytext", i].Value.ToString();
                 if (i == 0)
                 { 
                     ls_spec = ls_value;
@@ -152,7 +149,7 @@ namespace GetDeclarekey
 
         private void KeyList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (KeyList.Rows.Count > 0&&KeyList.Columns[e.ColumnIndex].Name== "spec")
+            if (KeyList.Rows.Count > 0&&KeyList.Columns[e.ColumnIndex].Name== "keytext")
             {
                 SetSpec();
             }
@@ -239,24 +236,24 @@ namespace GetDeclarekey
                 {
                     lint_row = KeyList.Rows.Add();
                     string newkey = str[i].Substring(str[i].IndexOf("：") + 1);
-                    KeyList["keytext", lint_row].Value = newkey;
+                    KeyList["keylabel", lint_row].Value = newkey;
                     KeyList["ifneed", lint_row].Value = "√";
                 }
             }
             lint_row = KeyList.Rows.Add();
-            KeyList["keytext", lint_row].Value = "自定义（加、减）";
+            KeyList["keylabel", lint_row].Value = "自定义（加、减）";
             KeyList["ifneed", lint_row].Value = "是";
             KeyList[0, lint_row].Style.BackColor = Color.White; 
             for (int i = 0; i < strS.Length; i++)
             {
                 if (i <= KeyList.RowCount - 1)
                 {
-                    KeyList["spec", i].Value = strS[i];
+                    KeyList["keytext", i].Value = strS[i];
                 }
                 else
                 {
                     // Values beyond the row count are joined onto the last row with ",", as in AppDelare.
-                    KeyList["spec", KeyList.RowCount - 1].Value += "," + strS[i];
+                    KeyList["keytext", KeyList.RowCount - 1].Value += "," + strS[i];
                 }
             }
 
@@ -342,7 +339,7 @@ namespace GetDeclarekey
                 for (int i = 0; i < KeyList.Rows.Count; i++)
                 {
                     string ls_validFlag = KeyList["ifneed", i].Value.ToString();
-                    string ls_value = KeyList["spec", i].Value == null ? "" : KeyList["spec", i].Value.ToString();
+                    string ls_value = KeyList["keytext", i].Value == null ? "" : KeyList["keytext", i].Value.ToString();
                     // A "-" followed by a non-digit is removed together with that character. For
                     // example, "a-b" becomes "a", but "-5" stays.
                     ls_value = Regex.Replace(ls_value, @"([-])[^0-9]", "");

@@ -61,19 +61,19 @@ namespace GetDeclarekey.Tests
             FrmAppDeclarekey form = UI.Open(new FrmAppDeclarekey(goods, detail, 0, true));
             DataGridView main = UI.Grid(form, "MainList"), keys = UI.Grid(form, "KeyList");
 
-            Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keytext"));
-            Assert.Equal(new[] { "a", "b", null }, UI.Column(keys, "spec"));
-            keys["spec", 1].Value = "c";
+            Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keylabel"));
+            Assert.Equal(new[] { "a", "b", null }, UI.Column(keys, "keytext"));
+            keys["keytext", 1].Value = "c";
             main.CurrentCell = main[0, 1];
             Assert.Equal(second + "01", UI.Find<TextBox>(form, "goodno").Text);
-            Assert.Equal(new[] { "品牌", "自定义（加、减）" }, UI.Column(keys, "keytext"));
-            keys["spec", 0].Value = "x";
+            Assert.Equal(new[] { "品牌", "自定义（加、减）" }, UI.Column(keys, "keylabel"));
+            keys["keytext", 0].Value = "x";
             main.CurrentCell = main[0, 0];
-            Assert.Equal(new[] { "a", "c", "" }, UI.Column(keys, "spec"));
+            Assert.Equal(new[] { "a", "c", "" }, UI.Column(keys, "keytext"));
             Assert.Equal("x、", goods.Rows[1]["spec"]);
             Assert.Equal("x、", goods.Rows[1]["csspec"]);
             Assert.Equal("x、", detail.Rows[0]["declareItem"]);
-            keys["spec", 2].Value = "d";
+            keys["keytext", 2].Value = "d";
             UI.Click(form, "Btn_Ok");
             Assert.Equal("a、c、d", goods.Rows[0]["spec"]);
             Assert.True(form.IsDisposed);
@@ -99,13 +99,13 @@ namespace GetDeclarekey.Tests
             DataGridView keys = UI.Grid(form, "KeyList"), history = UI.Grid(form, "HistoryList");
 
             UI.CopyNewestHistory(form);
-            Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keytext"));
-            Assert.Equal(new[] { "b", "c", null }, UI.Column(keys, "spec"));
+            Assert.Equal(new[] { "品名", "用途", "自定义（加、减）" }, UI.Column(keys, "keylabel"));
+            Assert.Equal(new[] { "b", "c", null }, UI.Column(keys, "keytext"));
             Assert.Equal("b、c", UI.Find<TextBox>(form, "TxtSpec").Text);
 
             history.CurrentCell = history[0, 1];
             UI.DoubleClick(history);
-            Assert.Equal(new[] { "a", "b,c" }, UI.Column(keys, "spec"));
+            Assert.Equal(new[] { "a", "b,c" }, UI.Column(keys, "keytext"));
             form.Close();
         }
     }
