@@ -41,7 +41,7 @@ namespace GetDeclarekey
         private System.Windows.Forms.DataGridViewTextBoxColumn strsepc;
         private System.Windows.Forms.DataGridViewTextBoxColumn csspec;
         private System.Windows.Forms.DataGridViewTextBoxColumn Dgvdeclareitem;
-        private System.Windows.Forms.DataGridViewTextBoxColumn IdList;
+        private System.Windows.Forms.DataGridViewTextBoxColumn detailno;
         private System.Windows.Forms.DataGridViewTextBoxColumn addno;
 
         protected override void Dispose(bool disposing)
@@ -119,7 +119,7 @@ namespace GetDeclarekey
             this.strsepc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.csspec = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Dgvdeclareitem = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.IdList = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.detailno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.addno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PanrentPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.KeyList)).BeginInit();
@@ -612,7 +612,7 @@ namespace GetDeclarekey
             this.strsepc,
             this.csspec,
             this.Dgvdeclareitem,
-            this.IdList,
+            this.detailno,
             this.addno});
             dataGridViewCellStyle20.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle20.BackColor = System.Drawing.SystemColors.Window;
@@ -700,13 +700,13 @@ namespace GetDeclarekey
             this.Dgvdeclareitem.ReadOnly = true;
             this.Dgvdeclareitem.Visible = false;
             // 
-            // IdList
+            // detailno
             // 
-            this.IdList.DataPropertyName = "detailno";
-            this.IdList.HeaderText = "detailno";
-            this.IdList.Name = "detailno";
-            this.IdList.ReadOnly = true;
-            this.IdList.Visible = false;
+            this.detailno.DataPropertyName = "detailno";
+            this.detailno.HeaderText = "detailno";
+            this.detailno.Name = "detailno";
+            this.detailno.ReadOnly = true;
+            this.detailno.Visible = false;
             // 
             // addno
             // 
