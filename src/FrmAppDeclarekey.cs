@@ -82,7 +82,7 @@ namespace GetDeclarekey
             lint_row = KeyList.Rows.Add();
             KeyList["keylabel", lint_row].Value = "自定义（加、减）";
             KeyList["ifneed", lint_row].Value = "是"; 
-            KeyList[0, lint_row].Style.BackColor = Color.White;
+            KeyList["keylabel", lint_row].Style.BackColor = Color.White;
 
             for (int i = 0; i < strS.Length; i++)
             {
@@ -243,7 +243,7 @@ namespace GetDeclarekey
             lint_row = KeyList.Rows.Add();
             KeyList["keylabel", lint_row].Value = "自定义（加、减）";
             KeyList["ifneed", lint_row].Value = "是";
-            KeyList[0, lint_row].Style.BackColor = Color.White; 
+            KeyList["keylabel", lint_row].Style.BackColor = Color.White; 
             for (int i = 0; i < strS.Length; i++)
             {
                 if (i <= KeyList.RowCount - 1)

@@ -601,7 +601,7 @@ namespace GetDeclarekey
             i = KeyList.Rows.Add();
             KeyList["keylabel", i].Value = "商品规格";
             KeyList["ifneed", i].Value = "a";
-            KeyList[0, i].Style.BackColor = System.Drawing.Color.White;
+            KeyList["keylabel", i].Style.BackColor = System.Drawing.Color.White;
             // The first row always exists because of the appended row, so this cell reference
             // cannot be out of range.
             KeyList.CurrentCell = KeyList[0, 0];
@@ -636,7 +636,7 @@ namespace GetDeclarekey
             i = KeyList.Rows.Add();
             KeyList["keylabel", i].Value = "商品规格";
             KeyList["ifneed", i].Value = "a";
-            KeyList[0, i].Style.BackColor = System.Drawing.Color.White;
+            KeyList["keylabel", i].Style.BackColor = System.Drawing.Color.White;
             for (int ti = 0; ti < strspc.Length; ti++)
             {
                 // Parts are written to rows by position; parts beyond the last row are not written
@@ -824,7 +824,7 @@ namespace GetDeclarekey
             i = KeyList.Rows.Add();
             KeyList["keylabel", i].Value = "商品规格";
             KeyList["ifneed", i].Value = "a";
-            KeyList[0, i].Style.BackColor = System.Drawing.Color.White;
+            KeyList["keylabel", i].Style.BackColor = System.Drawing.Color.White;
             for (int ti = 0; ti < strspc.Length; ti++)
             {
                 if (ti <= KeyList.RowCount - 1)
